@@ -1,0 +1,5 @@
+public enum dfControlOrientation
+{
+	Horizontal = 0,
+	Vertical = 1
+} // dfControlOrientation

@@ -1,0 +1,5 @@
+public interface IObservableValue
+{
+	object Value { get; }
+	bool HasChanged { get; }
+} 
