@@ -35,12 +35,15 @@ public static class Program
 			return;
 		}
 		if (words[0] == "key") Engine.key = Enum.Parse<KeyCode>(words[1]);
-		else if (words[0] == "mouse") Engine.mouse = int.Parse(words[1]);
+		else if (words[0] == "mouse") Engine.mouse = Engine.held = int.Parse(words[1]);
 		Engine.Frame(() =>
 		{
 			if (words[0] == "charge") Charge();
 			else if (words.Length == 1 && !dfControl.Click(line)) Console.WriteLine("no visible, enabled control named " + line);
 		});
+		// `mouse N F` keeps the button held for F frames in all.
+		for (int i = 1; words[0] == "mouse" && i < (words.Length > 2 ? int.Parse(words[2]) : 1); i++) Engine.Frame(null);
+		Engine.held = -1;
 	}
 
 	// The nearest animal reaches the player; the collision goes to the Player's components.

@@ -15,7 +15,7 @@ namespace UnityEngine
 		public static Action<int> build;
 		public static bool quit, building;
 		public static KeyCode key;
-		public static int mouse = -1;
+		public static int mouse = -1, held = -1;
 		internal static int pending = -1;
 		internal static double time;
 		internal static List<GameObject> destroyed = new List<GameObject>();
@@ -40,7 +40,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			objects.Clear(); destroyed.Clear(); coroutines.Clear();
-			quit = false; pending = -1; time = 0; key = KeyCode.None; mouse = -1;
+			quit = false; pending = -1; time = 0; key = KeyCode.None; mouse = held = -1;
 			Time.timeScale = 1; PlayerPrefs.prefs = null;
 		}
 
@@ -237,7 +237,7 @@ namespace UnityEngine
 	{
 		public static int touchCount { get { return 0; } }
 		public static bool GetKey(KeyCode key) { return Engine.key == key; }
-		public static bool GetMouseButton(int button) { return Engine.mouse == button; }
+		public static bool GetMouseButton(int button) { return Engine.mouse == button || Engine.held == button; }
 		public static bool GetMouseButtonDown(int button) { return Engine.mouse == button; }
 	}
 

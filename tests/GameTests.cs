@@ -150,6 +150,8 @@ public class GameTests : IDisposable
 		Assert.Equal((11f, 4f, true), (view.fieldOfView, view.transform.localPosition.z, Named("Scope").GetComponent<MeshRenderer>().enabled));
 		Run("mouse 1");
 		Assert.Equal((60f, 0f), (view.fieldOfView, view.transform.localPosition.z));
+		Run("mouse 1 2");
+		Assert.Equal(11f, view.fieldOfView);
 	}
 
 	[Fact]

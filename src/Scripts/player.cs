@@ -26,7 +26,7 @@ public class player : MonoBehaviour {
 			GunReload();
 		}
 		
-		if(Input.GetMouseButton(1))
+		if(Input.GetMouseButtonDown(1))
 		{
 			sniperZoomin();
 		}
