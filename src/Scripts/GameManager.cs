@@ -55,14 +55,6 @@ using System.Collections.Generic;
 						return;
 				}
 
-		string temp = string.Empty;
-		string temp_fin = string.Empty;
-
-		foreach (animals a in GameEnemies) {
-						temp = a.AnimalName + "," + a.AnimalLevel + "|";
-						temp_fin += temp;
-				}
-
 
 		if (!PlayerPrefs.HasKey ("Level")) {
 						PlayerPrefs.SetString ("Level", string.Empty);
@@ -97,12 +89,10 @@ using System.Collections.Generic;
 
 
 
-		string temp = string.Empty;
 		string temp_fin = string.Empty;
 		
 		foreach (animals a in GameEnemies) {
-			temp = a.AnimalName + "," + a.AnimalLevel + "|";
-			temp_fin += temp;
+			temp_fin += a.AnimalName + "," + a.AnimalLevel + "|";
 		}
 
 

@@ -5,14 +5,14 @@ public class MainMenu : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		AsyncOperation async = Application.LoadLevelAsync (1);
+		Application.LoadLevelAsync (1);
 	}
 
 	IEnumerator Load(){
 
 		yield return 0;
 
-		AsyncOperation async = Application.LoadLevelAsync (1);
+		Application.LoadLevelAsync (1);
 
 		yield return 1;
 

@@ -24,7 +24,7 @@ public class selectionEvent : MonoBehaviour {
 						control.IsVisible= false;
 						LodingPanel.IsVisible=true;
 
-						GameManager.CurrentObject(MainPanel.GetComponent<selectAnimal>().object_name.ToString());
+						GameManager.CurrentObject(MainPanel.GetComponent<selectAnimal>().object_name);
 						GameManager.setTimmer(70);
 						GameManager.SetEnemy(1);
 						GameManager.Player_Score =0;
@@ -44,7 +44,7 @@ public class selectionEvent : MonoBehaviour {
 			control.IsVisible= false;
 			LodingPanel.IsVisible=true;
 			
-			GameManager.CurrentObject(MainPanel.GetComponent<selectAnimal>().object_name.ToString());
+			GameManager.CurrentObject(MainPanel.GetComponent<selectAnimal>().object_name);
 			GameManager.setTimmer(60);
 			GameManager.SetEnemy(2);
 			GameManager.Player_Score =0;
@@ -63,7 +63,7 @@ public class selectionEvent : MonoBehaviour {
 			control.IsVisible= false;
 			LodingPanel.IsVisible=true;
 			
-			GameManager.CurrentObject(MainPanel.GetComponent<selectAnimal>().object_name.ToString());
+			GameManager.CurrentObject(MainPanel.GetComponent<selectAnimal>().object_name);
 			GameManager.setTimmer(50);
 			GameManager.SetEnemy(3);
 			GameManager.Player_Score =0;
@@ -82,7 +82,7 @@ public class selectionEvent : MonoBehaviour {
 			control.IsVisible= false;
 			LodingPanel.IsVisible=true;
 			
-			GameManager.CurrentObject(MainPanel.GetComponent<selectAnimal>().object_name.ToString());
+			GameManager.CurrentObject(MainPanel.GetComponent<selectAnimal>().object_name);
 			GameManager.setTimmer(30);
 			GameManager.SetEnemy(4);
 			GameManager.Player_Score =0;
@@ -101,7 +101,7 @@ public class selectionEvent : MonoBehaviour {
 			control.IsVisible= false;
 			LodingPanel.IsVisible=true;
 			
-			GameManager.CurrentObject(MainPanel.GetComponent<selectAnimal>().object_name.ToString());
+			GameManager.CurrentObject(MainPanel.GetComponent<selectAnimal>().object_name);
 			GameManager.setTimmer(25);
 			GameManager.SetEnemy(5);
 			GameManager.Player_Score =0;
