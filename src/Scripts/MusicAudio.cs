@@ -6,14 +6,14 @@ public class MusicAudio : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		if(SoundManager.set_music ==0 ){
+		if(SoundManager.Music ==0 ){
 			
 			audioClip.volume =0;
 			
 		}
 		
 		
-		if(SoundManager.set_music >0){
+		if(SoundManager.Music >0){
 			
 			audioClip.volume =1;
 		}

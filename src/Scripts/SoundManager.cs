@@ -6,12 +6,12 @@ public class SoundManager  {
 	static int sound;
 	static int music;
 	
-	public static int set_sound {
+	public static int Sound {
 		get{ return GameManager.sound; }
 		set{ sound= value; GameManager.sound = value; GameManager.set_Sound() ;}
 	}
 	
-	public static int set_music {
+	public static int Music {
 		get{ return GameManager.Music; }
 		set{ music= value; GameManager.Music = value;GameManager.set_Sound();}
 	}

@@ -4,11 +4,11 @@ public class musicEvents : MonoBehaviour {
 
 
 			    public void OnClick(dfControl control, dfMouseEventArgs mouseEvent){
-		if(SoundManager.set_music>0){
-			SoundManager.set_music=0;}
+		if(SoundManager.Music>0){
+			SoundManager.Music=0;}
 		
 		else
-			SoundManager.set_music=1;
+			SoundManager.Music=1;
 
 }
 
