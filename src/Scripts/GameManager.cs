@@ -89,20 +89,20 @@ using System.Collections.Generic;
 
 
 
-		string temp_fin = string.Empty;
+		string levels = string.Empty;
 		
 		foreach (animals a in GameEnemies) {
-			temp_fin += a.AnimalName + "," + a.AnimalLevel + "|";
+			levels += a.AnimalName + "," + a.AnimalLevel + "|";
 		}
 
 
 
-		PlayerPrefs.SetString("Level",temp_fin);
+		PlayerPrefs.SetString("Level",levels);
 	}
 
 	public static void Get_Player_Data(){
 
-		string []temp2;
+		string []parts;
 
 		if (PlayerPrefs.HasKey ("Level")) {
 					Player_level = PlayerPrefs.GetString ("Level");
@@ -123,17 +123,17 @@ using System.Collections.Generic;
 
 		Debug.Log (PlayerPrefs.GetString("Level"));
 
-		string[] temp = Player_level.Split ('|');
+		string[] entries = Player_level.Split ('|');
 
-		foreach (string a in temp) {
+		foreach (string a in entries) {
 
 				if (a == string.Empty) {
 					}
 					else{
-						temp2 = a.Split(',');
+						parts = a.Split(',');
 					
-					GameEnemies.Find(obj => obj.AnimalName == temp2[0]).AnimalLevel = int.Parse(temp2[1]);
-					Debug.Log(temp2[0] + ":" +temp2[1]);
+					GameEnemies.Find(obj => obj.AnimalName == parts[0]).AnimalLevel = int.Parse(parts[1]);
+					Debug.Log(parts[0] + ":" +parts[1]);
 				}
 
 				}

@@ -140,10 +140,10 @@ public class PlayerData : MonoBehaviour {
 
 	}
 
-	void OnCollisionEnter (Collision collisi){
+	void OnCollisionEnter (Collision collision){
 		
-		Debug.Log(collisi.gameObject.tag);
-		if (collisi.gameObject.tag == "enemy") {
+		Debug.Log(collision.gameObject.tag);
+		if (collision.gameObject.tag == "enemy") {
 
 			ButtonsPanel.IsVisible =false;
 			PausePanel.IsVisible =false;
